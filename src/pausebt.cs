@@ -68,12 +68,12 @@ public class pausebt : MonoBehaviour   {
 	{
 		if (Gear == 0) {
 			GearButton.GetComponent<RectTransform>().pivot = new Vector2 (0.5f, 1);   // Change the pivot of Gear Stick.
-			// The "car" preference picks which car1 entry receives the gear change.
-			GetComponent<carcamcsharp> ().car1[PlayerPrefs.GetInt ("car")].GetComponent<RCC_CarControllerV3> ().StartCoroutine ("ChangingGear", -1);  // Reverse gear.
+			// The car chosen on the car screen ("Mycar") is the car1 entry that receives the gear change.
+			GetComponent<carcamcsharp> ().car1[PlayerPrefs.GetInt ("Mycar")].GetComponent<RCC_CarControllerV3> ().StartCoroutine ("ChangingGear", -1);  // Reverse gear.
 			Gear = 1;
 		} else if (Gear == 1) {
 			GearButton.GetComponent<RectTransform>().pivot = new Vector2 (0.5f, -0.1f);  // Change the pivot of Gear Stick.
-			GetComponent<carcamcsharp> ().car1[PlayerPrefs.GetInt ("car")].GetComponent<RCC_CarControllerV3> ().StartCoroutine ("ChangingGear", 0);   // First gear.
+			GetComponent<carcamcsharp> ().car1[PlayerPrefs.GetInt ("Mycar")].GetComponent<RCC_CarControllerV3> ().StartCoroutine ("ChangingGear", 0);   // First gear.
 			Gear = 0;
 		}
 	}

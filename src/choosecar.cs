@@ -345,8 +345,8 @@ public class choosecar : MonoBehaviour {
 	
 	public void SoundOff()
 	{
-		// Acts only while "sound" reads 0 and then writes 1, so a second press does nothing.
-		if(PlayerPrefs.GetInt("sound") == 0){
+		// Acts only while "sound" reads 1 and then writes 0, so a second press does nothing.
+		if(PlayerPrefs.GetInt("sound") == 1){
 							
 			off_bt.enabled = true;
 			on_bt.enabled = false;
@@ -358,14 +358,14 @@ public class choosecar : MonoBehaviour {
 			bg.StopSplashBG();
 			bg.StopPlayBG();
 			
-			PlayerPrefs.SetInt("sound",1);
+			PlayerPrefs.SetInt("sound",0);
 		}
 	}
 	
 	public void SoundOn()
 	{
-		// Acts only while "sound" reads 1 and then writes 0.
-		if(PlayerPrefs.GetInt("sound") == 1){
+		// Acts only while "sound" reads 0 and then writes 1.
+		if(PlayerPrefs.GetInt("sound") == 0){
 			
 				off_bt.enabled = false;
 				on_bt.enabled = true;
@@ -377,7 +377,7 @@ public class choosecar : MonoBehaviour {
 				bg.StartSplashBG();
 				bg.StopPlayBG();
 				
-				PlayerPrefs.SetInt("sound",0);
+				PlayerPrefs.SetInt("sound",1);
 
 		}
 	}

@@ -78,7 +78,7 @@ public class choosecar : MonoBehaviour {
 		wheelcheck.enabled = true;
 		// "firstcon" is another first-run marker. The steering default below is written once only.
 		if(PlayerPrefs.GetInt("firstcon") == 0){
-            PlayerPrefs.SetInt("controller", 3);
+            PlayerPrefs.SetInt("Controller", 3);
             PlayerPrefs.SetInt("firstcon", 100);
         }
 		

@@ -110,6 +110,7 @@ public class pausebt : MonoBehaviour   {
 
 	public void Home()
 	{
+		Time.timeScale = 1;
 		GameObject soundGB = GameObject.Find("SOUND");
 		BGSound r = soundGB.GetComponent<BGSound>();
 		if (soundGB) {

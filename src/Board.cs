@@ -119,6 +119,7 @@ public class Board : MonoBehaviour {
                 case 5:
                     minutes = 2f;
                     seconds = 0f;
+                    givemoney = 155;
 
                     car [0].transform.position = new Vector3 (-872.07f, -6.52f, 133.8f);
                     car [1].transform.position = new Vector3 (-872.07f, -6.52f, 133.8f);

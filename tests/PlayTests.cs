@@ -16,6 +16,8 @@ public class PlayTests
         Assert.Equal(new Vector3(-934.02f, -6.52f, -168.17f), Car.transform.position);
         Assert.Equal(new[] { "picklevel7" }, Find<Board>("Board").checkpointpickup.Where(p => p.activeSelf).Select(p => p.name));
         Assert.Equal(0, Tagged("gangster"));
+        Level(5);
+        Assert.Equal("155", Find<Text>("levelcomplited/moneyearned").text);
         Level(20);
         Assert.Equal(8, Tagged("gangster"));
     }

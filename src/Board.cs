@@ -1178,6 +1178,7 @@ public class Board : MonoBehaviour {
     /// </summary>
     public void restart()
     {
+        AudioListener.volume = 1;
         Application.LoadLevel("playarea");
     }
 
@@ -1187,6 +1188,7 @@ public class Board : MonoBehaviour {
     public void home()
     {
 
+        AudioListener.volume = 1;
         Application.LoadLevel("choosecar");
     }
     /// <summary>

@@ -17,6 +17,7 @@ public class playarea : MonoBehaviour {
 	/// </summary>
 	public void restart()
 	{
+		AudioListener.volume = 1;
 		SceneManager.LoadScene("playarea");
 	}
 }

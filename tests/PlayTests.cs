@@ -156,11 +156,16 @@ public class PlayTests
         Assert.Equal(20, Pref("level"));
         foreach (var restart in new[] { "Board.restart", "playarea.restart" })
         {
-            Do("wait 1", "click " + restart);
+            Do("wait 1");
+            Find<Board>("Board").Level_failed();
+            Do("click " + restart);
             Assert.Equal(loads += 1, Engine.SceneLoads);
             Assert.Equal("2:39:98", Timer);
+            Assert.Equal(1, AudioListener.volume);
         }
+        Find<Board>("Board").Level_failed();
         Do("click Board.home");
+        Assert.Equal(1, AudioListener.volume);
         Assert.True(Active("choosecar"));
         Assert.False(Playing("siren"));
     }

@@ -4,6 +4,7 @@ using System.Collections;
 public class deathenemy : MonoBehaviour {
 	public Animation enemy;
 	public static int killed;
+	bool dying;
 	
 	// Use this for initialization
 	void Start () {
@@ -15,13 +16,13 @@ public class deathenemy : MonoBehaviour {
 	
 	}
 	/// <summary>
-	/// A particle hit plays "shock". Four seconds later it adds one to Board.killed and destroys
-	/// this object.
+	/// A particle hit plays "shock". Four seconds after the first hit it adds one to Board.killed
+	/// and destroys this object; later hits start no second count.
 	/// </summary>
 	void OnParticleCollision(GameObject other){
 		enemy.GetComponent<Animation>().Play("shock");
 		
-		StartCoroutine ("deathdelay");
+		if (!dying) { dying = true; StartCoroutine ("deathdelay"); }
 	}
 	IEnumerator deathdelay(){
 		yield return new WaitForSeconds(4f);

@@ -72,7 +72,6 @@ public class p_cardrive : MonoBehaviour
           Destroy(sndscrpt.GetComponent<AudioListener>());
           FindObjectOfType<RCC_Camera>().gameObject.AddComponent<AudioListener>();
         }
-        GameObject sound1 = GameObject.Find("SOUND");
         BGSound sndscrpt1 = GameObject.Find("SOUND").GetComponent<BGSound>();
         sndscrpt1.EngineStartEfect();
     }
@@ -180,8 +179,8 @@ public class p_cardrive : MonoBehaviour
                             Transform instacop = GameObject.Find("instapos2").transform;
                             // Resources.Load needs the "cop" and "enemy" prefabs under a Resources
                             // folder.
-                            GameObject gofirepolice = Instantiate(Resources.Load("cop"), insta.transform.position, Quaternion.identity) as GameObject;
-                            GameObject gofireenemy = Instantiate(Resources.Load("enemy"), instacop.transform.position, Quaternion.identity) as GameObject;
+                            Instantiate(Resources.Load("cop"), insta.transform.position, Quaternion.identity);
+                            Instantiate(Resources.Load("enemy"), instacop.transform.position, Quaternion.identity);
                             PlayerPrefs.SetInt("instapos", 10);
                         }
 
@@ -277,8 +276,8 @@ public class p_cardrive : MonoBehaviour
                             {
                                 Transform insta = GameObject.Find("instapos").transform;
                                 Transform instacop = GameObject.Find("instapos2").transform;
-                                GameObject gofirepolice = Instantiate(Resources.Load("cop"), insta.transform.position, Quaternion.identity) as GameObject;
-                                GameObject gofireenemy = Instantiate(Resources.Load("enemy"), instacop.transform.position, Quaternion.identity) as GameObject;
+                                Instantiate(Resources.Load("cop"), insta.transform.position, Quaternion.identity);
+                                Instantiate(Resources.Load("enemy"), instacop.transform.position, Quaternion.identity);
                                 PlayerPrefs.SetInt("instapos", 10);
                             }
 
@@ -325,8 +324,8 @@ public class p_cardrive : MonoBehaviour
                             {
                                 Transform insta = GameObject.Find("instapos").transform;
                                 Transform instacop = GameObject.Find("instapos2").transform;
-                                GameObject gofirepolice = Instantiate(Resources.Load("cop"), insta.transform.position, Quaternion.identity) as GameObject;
-                                GameObject gofireenemy = Instantiate(Resources.Load("enemy"), instacop.transform.position, Quaternion.identity) as GameObject;
+                                Instantiate(Resources.Load("cop"), insta.transform.position, Quaternion.identity);
+                                Instantiate(Resources.Load("enemy"), instacop.transform.position, Quaternion.identity);
                                 PlayerPrefs.SetInt("instapos", 10);
                             }
 
@@ -370,8 +369,8 @@ public class p_cardrive : MonoBehaviour
                             {
                                 Transform insta = GameObject.Find("instapos").transform;
                                 Transform instacop = GameObject.Find("instapos2").transform;
-                                GameObject gofirepolice = Instantiate(Resources.Load("cop"), insta.transform.position, Quaternion.identity) as GameObject;
-                                GameObject gofireenemy = Instantiate(Resources.Load("enemy"), instacop.transform.position, Quaternion.identity) as GameObject;
+                                Instantiate(Resources.Load("cop"), insta.transform.position, Quaternion.identity);
+                                Instantiate(Resources.Load("enemy"), instacop.transform.position, Quaternion.identity);
                                 PlayerPrefs.SetInt("instapos", 10);
                             }
                          
@@ -413,8 +412,8 @@ public class p_cardrive : MonoBehaviour
                             {
                                 Transform insta = GameObject.Find("instapos").transform;
                                 Transform instacop = GameObject.Find("instapos2").transform;
-                                GameObject gofirepolice = Instantiate(Resources.Load("cop"), insta.transform.position, Quaternion.identity) as GameObject;
-                                GameObject gofireenemy = Instantiate(Resources.Load("enemy"), instacop.transform.position, Quaternion.identity) as GameObject;
+                                Instantiate(Resources.Load("cop"), insta.transform.position, Quaternion.identity);
+                                Instantiate(Resources.Load("enemy"), instacop.transform.position, Quaternion.identity);
                                 PlayerPrefs.SetInt("instapos", 10);
                             }
 
@@ -457,8 +456,8 @@ public class p_cardrive : MonoBehaviour
                             {
                                 Transform insta = GameObject.Find("instapos").transform;
                                 Transform instacop = GameObject.Find("instapos2").transform;
-                                GameObject gofirepolice = Instantiate(Resources.Load("cop"), insta.transform.position, Quaternion.identity) as GameObject;
-                                GameObject gofireenemy = Instantiate(Resources.Load("enemy"), instacop.transform.position, Quaternion.identity) as GameObject;
+                                Instantiate(Resources.Load("cop"), insta.transform.position, Quaternion.identity);
+                                Instantiate(Resources.Load("enemy"), instacop.transform.position, Quaternion.identity);
                                 PlayerPrefs.SetInt("instapos", 10);
                             }
 
@@ -500,8 +499,8 @@ public class p_cardrive : MonoBehaviour
                             {
                                 Transform insta = GameObject.Find("instapos").transform;
                                 Transform instacop = GameObject.Find("instapos2").transform;
-                                GameObject gofirepolice = Instantiate(Resources.Load("cop"), insta.transform.position, Quaternion.identity) as GameObject;
-                                GameObject gofireenemy = Instantiate(Resources.Load("enemy"), instacop.transform.position, Quaternion.identity) as GameObject;
+                                Instantiate(Resources.Load("cop"), insta.transform.position, Quaternion.identity);
+                                Instantiate(Resources.Load("enemy"), instacop.transform.position, Quaternion.identity);
                                 PlayerPrefs.SetInt("instapos", 10);
                             }
 
@@ -542,8 +541,8 @@ public class p_cardrive : MonoBehaviour
                             {
                                 Transform insta = GameObject.Find("instapos").transform;
                                 Transform instacop = GameObject.Find("instapos2").transform;
-                                GameObject gofirepolice = Instantiate(Resources.Load("cop"), insta.transform.position, Quaternion.identity) as GameObject;
-                                GameObject gofireenemy = Instantiate(Resources.Load("enemy"), instacop.transform.position, Quaternion.identity) as GameObject;
+                                Instantiate(Resources.Load("cop"), insta.transform.position, Quaternion.identity);
+                                Instantiate(Resources.Load("enemy"), instacop.transform.position, Quaternion.identity);
                                 PlayerPrefs.SetInt("instapos", 10);
                             }
 
@@ -585,8 +584,8 @@ public class p_cardrive : MonoBehaviour
                             {
                                 Transform insta = GameObject.Find("instapos").transform;
                                 Transform instacop = GameObject.Find("instapos2").transform;
-                                GameObject gofirepolice = Instantiate(Resources.Load("cop"), insta.transform.position, Quaternion.identity) as GameObject;
-                                GameObject gofireenemy = Instantiate(Resources.Load("enemy"), instacop.transform.position, Quaternion.identity) as GameObject;
+                                Instantiate(Resources.Load("cop"), insta.transform.position, Quaternion.identity);
+                                Instantiate(Resources.Load("enemy"), instacop.transform.position, Quaternion.identity);
                                 PlayerPrefs.SetInt("instapos", 10);
                             }
                             
@@ -646,8 +645,8 @@ public class p_cardrive : MonoBehaviour
                         {
                             Transform insta = GameObject.Find("instaposdrop").transform;
                             Transform instacop = GameObject.Find("instaposdrop2").transform;
-                            GameObject gofirepolice = Instantiate(Resources.Load("enemydrop"), insta.transform.position, Quaternion.identity) as GameObject;
-                            GameObject gofireenemy = Instantiate(Resources.Load("copdrop"), instacop.transform.position, Quaternion.identity) as GameObject;
+                            Instantiate(Resources.Load("enemydrop"), insta.transform.position, Quaternion.identity);
+                            Instantiate(Resources.Load("copdrop"), instacop.transform.position, Quaternion.identity);
                             PlayerPrefs.SetInt("instapos2", 100);
                         }
 

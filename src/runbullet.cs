@@ -27,7 +27,7 @@ public class runbullet : MonoBehaviour {
 	IEnumerator gobullet()          // Shoots a bullet, waits a second and then stops the coroutine.
 	{
 		police.GetComponent<Animation> ().Play ("fire");    // Play the animation clip.
-		GameObject go = GameObject.Instantiate (projectile, bullpos.transform.position, bullpos.transform.rotation) as GameObject;  // Instantiate the bullet prefab.
+		GameObject.Instantiate (projectile, bullpos.transform.position, bullpos.transform.rotation);  // Instantiate the bullet prefab.
 		// The wait only delays this coroutine's end and does not limit firing rate.
 		yield return new WaitForSeconds (1);
 		StopCoroutine ("gobullet");   //stop the coroutine.

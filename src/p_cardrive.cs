@@ -130,7 +130,7 @@ public class p_cardrive : MonoBehaviour
     {
         // Puts the car at a fixed world spawn point with zero rotation.
         transform.position = new Vector3(527.6f, 1.41f, 35f);
-        transform.rotation = Quaternion.Euler(0, 0, 0);
+        transform.rotation = Quaternion.identity;
     }
 
     /// <summary>

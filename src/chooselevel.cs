@@ -85,8 +85,8 @@ public class chooselevel : MonoBehaviour {
 		previous.interactable = false;
 		
 		
-		SetStartEvevry();
-		SetLockEvevry();
+		SetStarEvery();
+		SetLockEvery();
 		
 		
     }
@@ -97,7 +97,7 @@ public class chooselevel : MonoBehaviour {
 	/// Level_2_5_Star. The stored count indexes StarSetImg, which needs an entry for every count
 	/// that can be saved.
 	/// </summary>
-	void SetStartEvevry(){
+	void SetStarEvery(){
 		
 		int SelectedPlayer = PlayerPrefs.GetInt("car");
 		
@@ -114,7 +114,7 @@ public class chooselevel : MonoBehaviour {
 	/// A star on level i unlocks level i+1: LockImg[i-1] is hidden and lvl_bt[i] enabled. With
 	/// stars on level 3, lvl_bt[3] (level 4) opens. Level 1 is never changed here.
 	/// </summary>
-	void SetLockEvevry(){
+	void SetLockEvery(){
 		
 		int SelectedPlayer = PlayerPrefs.GetInt("car");
 		

@@ -14,8 +14,8 @@ public class Board : MonoBehaviour {
     /// </summary>
     public Canvas levelcomplited;
 
-    int j;
-    int i;
+    int level;
+    int checkpoint;
     public GameObject[] checkpointpickup;
     public GameObject[] checkpointdrop;
     /// <summary>
@@ -60,11 +60,11 @@ public class Board : MonoBehaviour {
         // previous run is cleared before play starts.
         levelbool = false;
 
-        // j is the 1-based level number. If the stored level is outside 1 to 20, no case matches:
-        // i stays 0, so the first pickup checkpoint is shown, givemoney stays 0 and the limit
-        // keeps the field default of 3:00.
-        j = PlayerPrefs.GetInt ("level");
-        switch (j) {
+        // If the stored level is outside 1 to 20, no case matches: checkpoint stays 0, so the first
+        // pickup checkpoint is shown, givemoney stays 0 and the limit keeps the field default of
+        // 3:00.
+        level = PlayerPrefs.GetInt ("level");
+        switch (level) {
 
                 case 1:
                     givemoney = 100;
@@ -77,10 +77,10 @@ public class Board : MonoBehaviour {
                     car [1].transform.position = new Vector3 (-1003.33f, -6.52f, -1.319f);
                     car [2].transform.position = new Vector3 (-1003.33f, -6.52f, -1.319f);
                     car [3].transform.position = new Vector3 (-1003.33f, -6.52f, -1.319f);
-                    // i is the zero-based checkpoint index, j - 1 for every listed level.
+                    // checkpoint is the zero-based index, level - 1 for every listed level.
                     // checkpointpickup and checkpointdrop therefore need at least twenty entries
                     // each.
-                    i = 0;
+                    checkpoint = 0;
                     break;
 
                 case 2:
@@ -91,7 +91,7 @@ public class Board : MonoBehaviour {
                     car [1].transform.position = new Vector3 (-934.43f, -6.52f, -1.319f);
                     car [2].transform.position = new Vector3 (-934.43f, -6.52f, -1.319f);
                     car [3].transform.position = new Vector3 (-934.43f, -6.52f, -1.319f);
-                    i = 1;
+                    checkpoint = 1;
                     break;
 
                 case 3:
@@ -102,7 +102,7 @@ public class Board : MonoBehaviour {
                     car [1].transform.position = new Vector3 (-824f, -6.52f, -98.2f);
                     car [2].transform.position = new Vector3 (-824f, -6.52f, -98.2f);
                     car [3].transform.position = new Vector3 (-824f, -6.52f, -98.2f);
-                    i = 2;
+                    checkpoint = 2;
                     break;
 
                 case 4:
@@ -113,7 +113,7 @@ public class Board : MonoBehaviour {
                     car [1].transform.position = new Vector3 (-824f, -6.52f, 133.8f);
                     car [2].transform.position = new Vector3 (-824f, -6.52f, 133.8f);
                     car [3].transform.position = new Vector3 (-824f, -6.52f, 133.8f);
-                    i = 3;
+                    checkpoint = 3;
                     break;
 
                 case 5:
@@ -125,7 +125,7 @@ public class Board : MonoBehaviour {
                     car [1].transform.position = new Vector3 (-872.07f, -6.52f, 133.8f);
                     car [2].transform.position = new Vector3 (-872.07f, -6.52f, 133.8f);
                     car [3].transform.position = new Vector3 (-872.07f, -6.52f, 133.8f);
-                    i = 4;
+                    checkpoint = 4;
                     break;
 
                 case 6:
@@ -139,7 +139,7 @@ public class Board : MonoBehaviour {
                     // Only the even levels from 6 to 20 spawn fire hazards. Each lN method is
                     // called once, here in Start.
                     l6 ();
-                    i = 5;
+                    checkpoint = 5;
                     break;
 
                 case 7:
@@ -150,7 +150,7 @@ public class Board : MonoBehaviour {
                     car [1].transform.position = new Vector3 (-934.02f, -6.52f, -168.17f);
                     car [2].transform.position = new Vector3 (-934.02f, -6.52f, -168.17f);
                     car [3].transform.position = new Vector3 (-934.02f, -6.52f, -168.17f);
-                    i = 6;
+                    checkpoint = 6;
                     break;
                 case 8:
                     minutes = 2f;
@@ -161,7 +161,7 @@ public class Board : MonoBehaviour {
                     car [2].transform.position = new Vector3 (-872.27f, -6.52f, -78.58f);
                     car [3].transform.position = new Vector3 (-872.27f, -6.52f, -78.58f);
                     l8();
-                    i = 7;
+                    checkpoint = 7;
                     break;
                 case 9:
                     minutes = 1f;
@@ -171,7 +171,7 @@ public class Board : MonoBehaviour {
                     car [1].transform.position = new Vector3 (-969.14f, -6.52f, -169.01f);
                     car [2].transform.position = new Vector3 (-969.14f, -6.52f, -169.01f);
                     car [3].transform.position = new Vector3 (-969.14f, -6.52f, -169.01f);
-                    i = 8;
+                    checkpoint = 8;
                     break;
                 case 10:
                     minutes = 2f;
@@ -182,7 +182,7 @@ public class Board : MonoBehaviour {
                     car [2].transform.position = new Vector3 (-969.14f, -6.52f, -100.15f);
                     car [3].transform.position = new Vector3 (-969.14f, -6.52f, -100.15f);
                     l10();
-                    i = 9;
+                    checkpoint = 9;
                     break;
                 case 11:
                     minutes = 1f;
@@ -192,7 +192,7 @@ public class Board : MonoBehaviour {
                     car [1].transform.position = new Vector3 (-872.08f, -6.52f, -85.82f);
                     car [2].transform.position = new Vector3 (-872.08f, -6.52f, -85.82f);
                     car [3].transform.position = new Vector3 (-872.08f, -6.52f, -85.82f);
-                    i = 10;
+                    checkpoint = 10;
                     break;
                 case 12:
                     minutes = 2f;
@@ -203,7 +203,7 @@ public class Board : MonoBehaviour {
                     car [2].transform.position = new Vector3 (-935.35f, -6.52f, -171.52f);
                     car [3].transform.position = new Vector3 (-935.35f, -6.52f, -171.52f);
                 l12();
-                    i = 11;
+                    checkpoint = 11;
                     break;
                 case 13:
                     minutes = 1f;
@@ -213,7 +213,7 @@ public class Board : MonoBehaviour {
                     car [1].transform.position = new Vector3 (-1005.09f, -6.52f, -109.54f);
                     car [2].transform.position = new Vector3 (-1005.09f, -6.52f, -109.54f);
                     car [3].transform.position = new Vector3 (-1005.09f, -6.52f, -109.54f);
-                    i = 12;
+                    checkpoint = 12;
                     break;
                 case 14:
                     minutes = 2f;
@@ -224,7 +224,7 @@ public class Board : MonoBehaviour {
                     car [2].transform.position = new Vector3 (-934.54f, -6.52f, -74.51f);
                     car [3].transform.position = new Vector3 (-934.54f, -6.52f, -74.51f);
                 l14();
-                    i = 13;
+                    checkpoint = 13;
                     break;
                 case 15:
                     minutes = 1f;
@@ -234,7 +234,7 @@ public class Board : MonoBehaviour {
                     car [1].transform.position = new Vector3 (-900.13f, -6.52f, -15.2f);
                     car [2].transform.position = new Vector3 (-900.13f, -6.52f, -15.2f);
                     car [3].transform.position = new Vector3 (-900.13f, -6.52f, -15.2f);
-                    i = 14;
+                    checkpoint = 14;
                     break;
                 case 16:
                     minutes = 2f;
@@ -245,7 +245,7 @@ public class Board : MonoBehaviour {
                     car [2].transform.position = new Vector3 (-935.27f, -6.52f, 100.4f);
                     car [3].transform.position = new Vector3 (-935.27f, -6.52f, 100.4f);
                 l16();
-                    i = 15;
+                    checkpoint = 15;
                     break;
                 case 17:
                     minutes = 1f;
@@ -255,7 +255,7 @@ public class Board : MonoBehaviour {
                     car [1].transform.position = new Vector3 (-823.92f, -6.52f, 132.3f);
                     car [2].transform.position = new Vector3 (-823.92f, -6.52f, 132.3f);
                     car [3].transform.position = new Vector3 (-823.92f, -6.52f, 132.3f);
-                    i = 16;
+                    checkpoint = 16;
                     break;
                 case 18:
                     minutes = 2f;
@@ -266,7 +266,7 @@ public class Board : MonoBehaviour {
                     car [2].transform.position = new Vector3 (-1003.521f, -6.52f, -166f);
                     car [3].transform.position = new Vector3 (-1003.521f, -6.52f, -166f);
                 l18();
-                    i = 17;
+                    checkpoint = 17;
                     break;
                 case 19:
                     minutes = 2f;
@@ -276,7 +276,7 @@ public class Board : MonoBehaviour {
                     car [1].transform.position = new Vector3 (-1065.73f, -6.52f, 81.3f);
                     car [2].transform.position = new Vector3 (-1065.73f, -6.52f, 81.3f);
                     car [3].transform.position = new Vector3 (-1065.73f, -6.52f, 81.3f);
-                    i = 18;
+                    checkpoint = 18;
                     break;
                 case 20:
                     minutes = 2f;
@@ -287,13 +287,13 @@ public class Board : MonoBehaviour {
                     car [2].transform.position = new Vector3 (-823.7f, -6.52f, 130.5f);
                     car [3].transform.position = new Vector3 (-823.7f, -6.52f, 130.5f);
                 l20();
-                    i = 19;
+                    checkpoint = 19;
                     break;
 
                 }
         // Only this level's pickup is enabled. The matching drop is enabled later in Update, once
         // pickcomplite is set.
-        checkpointpickup [i].SetActive (true);
+        checkpointpickup [checkpoint].SetActive (true);
         }
     
 
@@ -311,7 +311,7 @@ public class Board : MonoBehaviour {
           
             // The drop uses the same index as the pickup. SetActive(true) is repeated every frame
             // while the flag holds, which has no further effect.
-            checkpointdrop [i].SetActive (true);
+            checkpointdrop [checkpoint].SetActive (true);
         }
         if (!p_cardrive.timerstop) {
             // The countdown borrows like a clock. miliseconds runs from 100 down to 0 at 100 units
@@ -370,9 +370,9 @@ public class Board : MonoBehaviour {
                 GameObject GOT = GameObject.Find ("SOUND");
                 BGSound p1 = GOT.GetComponent<BGSound> ();
                 p1.StopPlayBG ();
-                // j is the level read in Start. The twenty cases differ only in their star
+                // level is the one read in Start. The twenty cases differ only in their star
                 // thresholds, given in seconds left.
-                switch (j) {
+                switch (level) {
 
                     case 1:
                         levelcomplited.enabled = true;
@@ -390,7 +390,7 @@ public class Board : MonoBehaviour {
                         PlayerPrefs.Save ();
                         // This is set after the Save above. next() reads it back to pick the
                         // following level and saves again there.
-                        PlayerPrefs.SetInt ("levelcomplited", j);
+                        PlayerPrefs.SetInt ("levelcomplited", level);
 
                         // Stars are kept per car and per level; car 2 on level 7, for example,
                         // uses "Level_2_7_Star".
@@ -426,7 +426,7 @@ public class Board : MonoBehaviour {
                     p_cardrive.pickcomplite = false;
                     PlayerPrefs.SetInt ("totalmoney", PlayerPrefs.GetInt ("totalmoney") + givemoney);
                     PlayerPrefs.Save ();
-                    PlayerPrefs.SetInt ("levelcomplited", j);
+                    PlayerPrefs.SetInt ("levelcomplited", level);
                      key = "Level_" + PlayerPrefs.GetInt ("car") + "_" + PlayerPrefs.GetInt ("level") + "_Star";
                      value = PlayerPrefs.GetInt (key);
                      a = ((int)minutes * 60) + (int)seconds;
@@ -453,7 +453,7 @@ public class Board : MonoBehaviour {
                     p_cardrive.pickcomplite = false;
                     PlayerPrefs.SetInt ("totalmoney", PlayerPrefs.GetInt ("totalmoney") + givemoney);
                     PlayerPrefs.Save ();
-                    PlayerPrefs.SetInt ("levelcomplited", j);
+                    PlayerPrefs.SetInt ("levelcomplited", level);
 
                      key = "Level_" + PlayerPrefs.GetInt ("car") + "_" + PlayerPrefs.GetInt ("level") + "_Star";
                      value = PlayerPrefs.GetInt (key);
@@ -479,7 +479,7 @@ public class Board : MonoBehaviour {
                     p_cardrive.pickcomplite = false;
                     PlayerPrefs.SetInt ("totalmoney", PlayerPrefs.GetInt ("totalmoney") + givemoney);
                     PlayerPrefs.Save ();
-                    PlayerPrefs.SetInt ("levelcomplited", j);
+                    PlayerPrefs.SetInt ("levelcomplited", level);
                      key = "Level_" + PlayerPrefs.GetInt ("car") + "_" + PlayerPrefs.GetInt ("level") + "_Star";
                      value = PlayerPrefs.GetInt (key);
                      a = ((int)minutes * 60) + (int)seconds;
@@ -504,7 +504,7 @@ public class Board : MonoBehaviour {
                     p_cardrive.pickcomplite = false;
                     PlayerPrefs.SetInt ("totalmoney", PlayerPrefs.GetInt ("totalmoney") + givemoney);
                     PlayerPrefs.Save ();
-                    PlayerPrefs.SetInt ("levelcomplited", j);
+                    PlayerPrefs.SetInt ("levelcomplited", level);
                      key = "Level_" + PlayerPrefs.GetInt ("car") + "_" + PlayerPrefs.GetInt ("level") + "_Star";
                      value = PlayerPrefs.GetInt (key);
                      a = ((int)minutes * 60) + (int)seconds;
@@ -529,7 +529,7 @@ public class Board : MonoBehaviour {
                     p_cardrive.pickcomplite = false;
                     PlayerPrefs.SetInt ("totalmoney", PlayerPrefs.GetInt ("totalmoney") + givemoney);
                     PlayerPrefs.Save ();
-                    PlayerPrefs.SetInt ("levelcomplited", j);
+                    PlayerPrefs.SetInt ("levelcomplited", level);
                      key = "Level_" + PlayerPrefs.GetInt ("car") + "_" + PlayerPrefs.GetInt ("level") + "_Star";
                      value = PlayerPrefs.GetInt (key);
                      a = ((int)minutes * 60) + (int)seconds;
@@ -554,7 +554,7 @@ public class Board : MonoBehaviour {
                     p_cardrive.pickcomplite = false;
                     PlayerPrefs.SetInt ("totalmoney", PlayerPrefs.GetInt ("totalmoney") + givemoney);
                     PlayerPrefs.Save ();
-                    PlayerPrefs.SetInt ("levelcomplited", j);
+                    PlayerPrefs.SetInt ("levelcomplited", level);
                      key = "Level_" + PlayerPrefs.GetInt ("car") + "_" + PlayerPrefs.GetInt ("level") + "_Star";
                      value = PlayerPrefs.GetInt (key);
                      a = ((int)minutes * 60) + (int)seconds;
@@ -579,7 +579,7 @@ public class Board : MonoBehaviour {
                     p_cardrive.pickcomplite = false;
                     PlayerPrefs.SetInt ("totalmoney", PlayerPrefs.GetInt ("totalmoney") + givemoney);
                     PlayerPrefs.Save ();
-                    PlayerPrefs.SetInt ("levelcomplited", j);
+                    PlayerPrefs.SetInt ("levelcomplited", level);
                      key = "Level_" + PlayerPrefs.GetInt ("car") + "_" + PlayerPrefs.GetInt ("level") + "_Star";
                      value = PlayerPrefs.GetInt (key);
                      a = ((int)minutes * 60) + (int)seconds;
@@ -604,7 +604,7 @@ public class Board : MonoBehaviour {
                     p_cardrive.pickcomplite = false;
                     PlayerPrefs.SetInt ("totalmoney", PlayerPrefs.GetInt ("totalmoney") + givemoney);
                     PlayerPrefs.Save ();
-                    PlayerPrefs.SetInt ("levelcomplited", j);
+                    PlayerPrefs.SetInt ("levelcomplited", level);
                      key = "Level_" + PlayerPrefs.GetInt ("car") + "_" + PlayerPrefs.GetInt ("level") + "_Star";
                      value = PlayerPrefs.GetInt (key);
                      a = ((int)minutes * 60) + (int)seconds;
@@ -630,7 +630,7 @@ public class Board : MonoBehaviour {
                     p_cardrive.pickcomplite = false;
                     PlayerPrefs.SetInt ("totalmoney", PlayerPrefs.GetInt ("totalmoney") + givemoney);
                     PlayerPrefs.Save ();
-                    PlayerPrefs.SetInt ("levelcomplited", j);
+                    PlayerPrefs.SetInt ("levelcomplited", level);
                      key = "Level_" + PlayerPrefs.GetInt ("car") + "_" + PlayerPrefs.GetInt ("level") + "_Star";
                      value = PlayerPrefs.GetInt (key);
                      a = ((int)minutes * 60) + (int)seconds;
@@ -655,7 +655,7 @@ public class Board : MonoBehaviour {
                     p_cardrive.pickcomplite = false;
                     PlayerPrefs.SetInt ("totalmoney", PlayerPrefs.GetInt ("totalmoney") + givemoney);
                     PlayerPrefs.Save ();
-                    PlayerPrefs.SetInt ("levelcomplited", j);
+                    PlayerPrefs.SetInt ("levelcomplited", level);
                      key = "Level_" + PlayerPrefs.GetInt ("car") + "_" + PlayerPrefs.GetInt ("level") + "_Star";
                      value = PlayerPrefs.GetInt (key);
                      a = ((int)minutes * 60) + (int)seconds;
@@ -680,7 +680,7 @@ public class Board : MonoBehaviour {
                     p_cardrive.pickcomplite = false;
                     PlayerPrefs.SetInt ("totalmoney", PlayerPrefs.GetInt ("totalmoney") + givemoney);
                     PlayerPrefs.Save ();
-                    PlayerPrefs.SetInt ("levelcomplited", j);
+                    PlayerPrefs.SetInt ("levelcomplited", level);
                      key = "Level_" + PlayerPrefs.GetInt ("car") + "_" + PlayerPrefs.GetInt ("level") + "_Star";
                      value = PlayerPrefs.GetInt (key);
                      a = ((int)minutes * 60) + (int)seconds;
@@ -705,7 +705,7 @@ public class Board : MonoBehaviour {
                     p_cardrive.pickcomplite = false;
                     PlayerPrefs.SetInt ("totalmoney", PlayerPrefs.GetInt ("totalmoney") + givemoney);
                     PlayerPrefs.Save ();
-                    PlayerPrefs.SetInt ("levelcomplited", j);
+                    PlayerPrefs.SetInt ("levelcomplited", level);
                      key = "Level_" + PlayerPrefs.GetInt ("car") + "_" + PlayerPrefs.GetInt ("level") + "_Star";
                      value = PlayerPrefs.GetInt (key);
                      a = ((int)minutes * 60) + (int)seconds;
@@ -730,7 +730,7 @@ public class Board : MonoBehaviour {
                     p_cardrive.pickcomplite = false;
                     PlayerPrefs.SetInt ("totalmoney", PlayerPrefs.GetInt ("totalmoney") + givemoney);
                     PlayerPrefs.Save ();
-                    PlayerPrefs.SetInt ("levelcomplited", j);
+                    PlayerPrefs.SetInt ("levelcomplited", level);
                      key = "Level_" + PlayerPrefs.GetInt ("car") + "_" + PlayerPrefs.GetInt ("level") + "_Star";
                      value = PlayerPrefs.GetInt (key);
                      a = ((int)minutes * 60) + (int)seconds;
@@ -755,7 +755,7 @@ public class Board : MonoBehaviour {
                     p_cardrive.pickcomplite = false;
                     PlayerPrefs.SetInt ("totalmoney", PlayerPrefs.GetInt ("totalmoney") + givemoney);
                     PlayerPrefs.Save ();
-                    PlayerPrefs.SetInt ("levelcomplited", j);
+                    PlayerPrefs.SetInt ("levelcomplited", level);
                      key = "Level_" + PlayerPrefs.GetInt ("car") + "_" + PlayerPrefs.GetInt ("level") + "_Star";
                      value = PlayerPrefs.GetInt (key);
                      a = ((int)minutes * 60) + (int)seconds;
@@ -780,7 +780,7 @@ public class Board : MonoBehaviour {
                     p_cardrive.pickcomplite = false;
                     PlayerPrefs.SetInt ("totalmoney", PlayerPrefs.GetInt ("totalmoney") + givemoney);
                     PlayerPrefs.Save ();
-                    PlayerPrefs.SetInt ("levelcomplited", j);
+                    PlayerPrefs.SetInt ("levelcomplited", level);
                      key = "Level_" + PlayerPrefs.GetInt ("car") + "_" + PlayerPrefs.GetInt ("level") + "_Star";
                      value = PlayerPrefs.GetInt (key);
                      a = ((int)minutes * 60) + (int)seconds;
@@ -805,7 +805,7 @@ public class Board : MonoBehaviour {
                     p_cardrive.pickcomplite = false;
                     PlayerPrefs.SetInt ("totalmoney", PlayerPrefs.GetInt ("totalmoney") + givemoney);
                     PlayerPrefs.Save ();
-                    PlayerPrefs.SetInt ("levelcomplited", j);
+                    PlayerPrefs.SetInt ("levelcomplited", level);
                      key = "Level_" + PlayerPrefs.GetInt ("car") + "_" + PlayerPrefs.GetInt ("level") + "_Star";
                      value = PlayerPrefs.GetInt (key);
                      a = ((int)minutes * 60) + (int)seconds;
@@ -830,7 +830,7 @@ public class Board : MonoBehaviour {
                     p_cardrive.pickcomplite = false;
                     PlayerPrefs.SetInt ("totalmoney", PlayerPrefs.GetInt ("totalmoney") + givemoney);
                     PlayerPrefs.Save ();
-                    PlayerPrefs.SetInt ("levelcomplited", j);
+                    PlayerPrefs.SetInt ("levelcomplited", level);
                      key = "Level_" + PlayerPrefs.GetInt ("car") + "_" + PlayerPrefs.GetInt ("level") + "_Star";
                      value = PlayerPrefs.GetInt (key);
                      a = ((int)minutes * 60) + (int)seconds;
@@ -855,7 +855,7 @@ public class Board : MonoBehaviour {
                     p_cardrive.pickcomplite = false;
                     PlayerPrefs.SetInt ("totalmoney", PlayerPrefs.GetInt ("totalmoney") + givemoney);
                     PlayerPrefs.Save ();
-                    PlayerPrefs.SetInt ("levelcomplited", j);
+                    PlayerPrefs.SetInt ("levelcomplited", level);
                      key = "Level_" + PlayerPrefs.GetInt ("car") + "_" + PlayerPrefs.GetInt ("level") + "_Star";
                      value = PlayerPrefs.GetInt (key);
                      a = ((int)minutes * 60) + (int)seconds;
@@ -880,7 +880,7 @@ public class Board : MonoBehaviour {
                     p_cardrive.pickcomplite = false;
                     PlayerPrefs.SetInt ("totalmoney", PlayerPrefs.GetInt ("totalmoney") + givemoney);
                     PlayerPrefs.Save ();
-                    PlayerPrefs.SetInt ("levelcomplited", j);
+                    PlayerPrefs.SetInt ("levelcomplited", level);
                      key = "Level_" + PlayerPrefs.GetInt ("car") + "_" + PlayerPrefs.GetInt ("level") + "_Star";
                      value = PlayerPrefs.GetInt (key);
                      a = ((int)minutes * 60) + (int)seconds;

@@ -4,7 +4,7 @@ using UnityEngine.UI;
 using Xunit;
 using static Game;
 
-/// <summary>Jobs 1 to 10: boot, the splash, car and level screens.</summary>
+/// <summary>Boot, the splash, car and level screens.</summary>
 public class MenuTests
 {
     [Fact]

@@ -4,7 +4,7 @@ using UnityEngine.UI;
 using Xunit;
 using static Game;
 
-/// <summary>Jobs 11 to 22: the play scene, from level setup to the end of a level.</summary>
+/// <summary>The play scene, from level setup to the end of a level.</summary>
 public class PlayTests
 {
     [Fact]
